@@ -22,6 +22,7 @@ class RaceHubElevater
             try
             {
                 RaceHubServiceStart.Start();
+                RaceHubServiceStart.WaitForExit();
             }
             catch (Exception)
             {
